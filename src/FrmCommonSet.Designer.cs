@@ -248,7 +248,7 @@ namespace Radio
             // btnCancel
             // 
             this.btnCancel.Anchor = ((AnchorStyles.Top));
-            this.btnCancel.Location = new System.Drawing.Point(544, 571);
+            this.btnCancel.Location = new System.Drawing.Point(544, 180);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(105, 27);
             this.btnCancel.TabIndex = 6;
@@ -259,7 +259,7 @@ namespace Radio
             // btnOk
             // 
             this.btnOk.Anchor = ((AnchorStyles.Top));
-            this.btnOk.Location = new System.Drawing.Point(406, 571);
+            this.btnOk.Location = new System.Drawing.Point(406, 180);
             this.btnOk.Name = "btnOk";
             this.btnOk.Size = new System.Drawing.Size(105, 27);
             this.btnOk.TabIndex = 18;
@@ -302,7 +302,7 @@ namespace Radio
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1054, 200);
+            this.ClientSize = new System.Drawing.Size(1054, 213);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.btnOk);
             this.Controls.Add(this.btnCancel);

@@ -166,6 +166,27 @@ namespace Radio
         }
 
         // ---------- end MainSetting
+
+        /// <summary>
+        /// The clone password: up to 6 ASCII characters, 0xFF in every unused byte.
+        /// </summary>
+        internal static string LoadClonePsw()
+        {
+            string psw = "";
+            for (int i = 0; i < 6 && ModData.dataBuffer[addrClonePsw + i] != 0xFF; i++)
+            {
+                psw += (char)ModData.dataBuffer[addrClonePsw + i];
+            }
+            return psw;
+        }
+        internal static void SaveClonePsw(string psw)
+        {
+            for (int i = 0; i < 6; i++)
+            {
+                ModData.dataBuffer[addrClonePsw + i] = (byte)(i < psw.Length ? psw[i] : 0xFF);
+            }
+        }
+
         internal static int LoadFreqRange()
         {
             // Byte 5 of the band block selects the band: 0x01 is index 0 and 0x13 is index 1.
