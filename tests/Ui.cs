@@ -19,6 +19,7 @@ namespace Radio.Tests
         protected UiTest()
         {
             Config.lang = "ENG";
+            Common.freqRange = Common.freqRanges[0];
             this.main = new FrmMain();
             this.main.Show();
             this.channel = Get<FrmChannel>(this.main, "frmChannel");
