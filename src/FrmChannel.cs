@@ -174,6 +174,9 @@ namespace Radio
                             {
                                 NewCode = string.Format("D{0:000}N", num);
                             }
+                            // DCS codes are octal, as the image stores them: a code with an 8 or 9
+                            // throws here, and the cell keeps its old value.
+                            Convert.ToInt16(NewCode.Substring(1, 3), 8);
                         }
                         else if (c >= '0' && c <= '9')
                         {
@@ -345,8 +348,8 @@ namespace Radio
 
         private void GridData_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            // Only the left button opens an editor.
-            if (e.Button != System.Windows.Forms.MouseButtons.Left)
+            // Only a left click on a cell opens an editor; a click on a header (index -1) doesn't.
+            if (e.Button != System.Windows.Forms.MouseButtons.Left || e.RowIndex < 0 || e.ColumnIndex < 0)
             {
                 return;
             }

@@ -31,6 +31,8 @@ namespace Radio.Tests
             this.Type(GridColumn.Dec, 0, "d023i");
             Assert.Equal("D023I", this.Cell(GridColumn.Dec, 0));
             Assert.Equal("D023I", this.Cell(GridColumn.Enc, 0));
+            this.Type(GridColumn.Dec, 0, "d089n");
+            Assert.Equal("D023I", this.Cell(GridColumn.Dec, 0));
             this.Type(GridColumn.ScrbGroup, 0, "3");
             string[] row = Enumerable.Range(0, 11).Select(c => this.Cell(c, 0)).ToArray();
 
