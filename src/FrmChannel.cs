@@ -174,9 +174,9 @@ namespace Radio
                             {
                                 NewCode = string.Format("D{0:000}N", num);
                             }
-                            // DCS codes are octal, as the image stores them: a code with an 8 or 9
-                            // throws here, and the cell keeps its old value.
-                            Convert.ToInt16(NewCode.Substring(1, 3), 8);
+                            // The image stores DCS codes as octal: a code it can't store (an 8 or
+                            // 9) throws here, and the cell keeps its old value.
+                            ModData.QtDqtToData(NewCode);
                         }
                         else if (c >= '0' && c <= '9')
                         {

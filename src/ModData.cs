@@ -510,7 +510,7 @@ namespace Radio
                 return Radio.Model.MemoryChannel.QtDqtCode[0];
             }
         }
-        private static byte[] QtDqtToData(string value)
+        internal static byte[] QtDqtToData(string value)
         {
             byte[] data = new byte[2];
             // Empty text and the first QtDqtCode entry are both stored as FF FF.
