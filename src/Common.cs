@@ -19,7 +19,7 @@ namespace Radio
         /// </summary>
         public static Dictionary<string, string> dictLang = new Dictionary<string, string>();
 
-        public static string FormatFreqRamge(double[] range)
+        public static string FormatFreqRange(double[] range)
         {
             return string.Format("{0}-{1}MHz", range[0], range[1]);
         }

@@ -121,7 +121,7 @@ namespace Radio
             int col = "CHS".Equals(lang) ? 1 : 0;
             Common.dictLang = langTexts.ToDictionary(p => p.Key, p => p.Value[col]);
 
-            this.Text = Config.appconfg.softname;
+            this.Text = Config.appConfig.softname;
             this.mnuCommonSet.Text = Common.dictLang["1017"];
             if (this.frmChannel != null)
             {

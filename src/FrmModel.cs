@@ -10,9 +10,9 @@ namespace Radio
     {
         private IContainer components;
         private ComboBox cboModel;
-        private Label lblMoel;
+        private Label lblModel;
         private ComboBox cboFreq;
-        private Label lblFeq;
+        private Label lblFreq;
         private Button btnLang;
 
         public FrmModel()
@@ -20,10 +20,10 @@ namespace Radio
         {
             this.InitializeComponent();
             // Only one model entry exists, and LoadData selects it with index 0.
-            this.cboModel.Items.Add(Config.appconfg.softname);
+            this.cboModel.Items.Add(Config.appConfig.softname);
             for (int i = 0; i < Common.freqRanges.GetLength(0); i++)
             {
-                this.cboFreq.Items.Add(Common.FormatFreqRamge(Common.freqRanges[i]));
+                this.cboFreq.Items.Add(Common.FormatFreqRange(Common.freqRanges[i]));
             }
             // The index is set before the handler is attached, so building the form neither saves
             // the band nor calls NewFreqRange.
@@ -50,8 +50,8 @@ namespace Radio
         
         public void Display()
         {
-            lblMoel.Text = Common.dictLang["1326"];
-            lblFeq.Text = Common.dictLang["1300"];
+            lblModel.Text = Common.dictLang["1326"];
+            lblFreq.Text = Common.dictLang["1300"];
             // The button names the language it switches to; other language codes leave its text
             // unchanged.
             if ("CHS".Equals(Config.lang))
@@ -88,9 +88,9 @@ namespace Radio
         private void InitializeComponent()
         {
             this.cboModel = new ComboBox();
-            this.lblMoel = new Label();
+            this.lblModel = new Label();
             this.cboFreq = new ComboBox();
-            this.lblFeq = new Label();
+            this.lblFreq = new Label();
             this.btnLang = new Button();
             this.SuspendLayout();
             // 
@@ -103,14 +103,14 @@ namespace Radio
             this.cboModel.Size = new Size(120, 22);
             this.cboModel.TabIndex = 9;
             // 
-            // lblMoel
+            // lblModel
             // 
-            this.lblMoel.Location = new Point(20, 10);
-            this.lblMoel.Name = "lblMoel";
-            this.lblMoel.Size = new Size(85, 22);
-            this.lblMoel.TabIndex = 10;
-            this.lblMoel.Text = "Model";
-            this.lblMoel.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblModel.Location = new Point(20, 10);
+            this.lblModel.Name = "lblModel";
+            this.lblModel.Size = new Size(85, 22);
+            this.lblModel.TabIndex = 10;
+            this.lblModel.Text = "Model";
+            this.lblModel.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // cboFreq
             // 
@@ -121,14 +121,14 @@ namespace Radio
             this.cboFreq.Size = new Size(120, 22);
             this.cboFreq.TabIndex = 11;
             // 
-            // lblFeq
+            // lblFreq
             // 
-            this.lblFeq.Location = new Point(20, 43);
-            this.lblFeq.Name = "lblFeq";
-            this.lblFeq.Size = new Size(86, 22);
-            this.lblFeq.TabIndex = 12;
-            this.lblFeq.Text = "Frequency";
-            this.lblFeq.TextAlign = ContentAlignment.MiddleLeft;
+            this.lblFreq.Location = new Point(20, 43);
+            this.lblFreq.Name = "lblFreq";
+            this.lblFreq.Size = new Size(86, 22);
+            this.lblFreq.TabIndex = 12;
+            this.lblFreq.Text = "Frequency";
+            this.lblFreq.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // btnLang
             // 
@@ -147,9 +147,9 @@ namespace Radio
             this.ClientSize = new Size(452, 124);
             this.Controls.Add(this.btnLang);
             this.Controls.Add(this.cboFreq);
-            this.Controls.Add(this.lblFeq);
+            this.Controls.Add(this.lblFreq);
             this.Controls.Add(this.cboModel);
-            this.Controls.Add(this.lblMoel);
+            this.Controls.Add(this.lblModel);
             this.Font = new Font("Calibri", 9F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             this.Name = "FrmModel";

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace Radio
 {
     /// <summary>
-    /// Port settings form; the chosen port is kept in Config.appconfg.port as a bare number.
+    /// Port settings form; the chosen port is kept in Config.appConfig.port as a bare number.
     /// </summary>
     public class FrmPort : Form
     {
@@ -49,14 +49,14 @@ namespace Radio
         {
             // Rebuilds the name from the stored number, e.g. 3 gives "COM3"; the drop-down list
             // style lets only a listed port be shown.
-            this.cboPort.Text = "COM" + Config.appconfg.port;
+            this.cboPort.Text = "COM" + Config.appConfig.port;
         }
         public void SaveData()
         {
             // Drops the first three characters and parses the rest, so "COM12" stores 12; an empty
             // selection leaves the stored port as it was.
             if (!string.IsNullOrEmpty(this.cboPort.Text))
-                Config.appconfg.port = int.Parse(this.cboPort.Text.Substring(3));
+                Config.appConfig.port = int.Parse(this.cboPort.Text.Substring(3));
         }
         public void RefreshAll()
         {

@@ -13,7 +13,7 @@ namespace Radio.Tests
         [Fact]
         public void Start_ShowsTheEmpty16ChannelGridInEnglish()
         {
-            Assert.Equal(Config.appconfg.softname, this.main.Text);
+            Assert.Equal(Config.appConfig.softname, this.main.Text);
             Assert.Equal(16, this.grid.Rows.Count);
             Assert.Equal("Rx Freq", this.grid.Columns[GridColumn.Rx].HeaderText);
             Assert.Equal("Common Setting", Get<ToolStripMenuItem>(this.main, "mnuCommonSet").Text);
@@ -121,7 +121,7 @@ namespace Radio.Tests
                 cbo.SelectedItem = "COM12";
                 Click(dlg, "btnClose");
             });
-            Assert.Equal(12, Config.appconfg.port);
+            Assert.Equal(12, Config.appConfig.port);
 
             this.WithDialog<FrmPort>("mnuPort", dlg =>
             {

@@ -5,7 +5,7 @@ namespace Ku.util
     /// </summary>
     public static class Config
     {
-        public static AppConfig appconfg = new AppConfig();
+        public static AppConfig appConfig = new AppConfig();
 
         /// <summary>
         /// "ENG" or "CHS".
