@@ -141,8 +141,8 @@ namespace Radio
             this.lblSideKey2.Text = "PF2";
             this.lblVoxLevel.Text = Common.dictLang["1303"];
             this.lblVoxDelay.Text = Common.dictLang["1304"];
-            this.chkSet1.Text = Common.dictLang["1338"];
-            this.chkSet5.Text = Common.dictLang["1318"];
+            this.chkScramble.Text = Common.dictLang["1338"];
+            this.chkPowSave.Text = Common.dictLang["1318"];
             this.chkCodeSwitch.Text = Common.dictLang["1342"];
 
             //combox
@@ -237,11 +237,11 @@ namespace Radio
 
             //加扰
             num = ModData.LoadScrambleEnable();
-            this.chkSet1.Checked = (num == 1);
+            this.chkScramble.Checked = (num == 1);
 
             //省电器
             num = ModData.LoadPowSave();
-            this.chkSet5.Checked = (num == 1);
+            this.chkPowSave.Checked = (num == 1);
 
             //code switch
             num = ModData.LoadCodeSwitch();
@@ -326,10 +326,10 @@ namespace Radio
 
 
             //加扰
-            ModData.SaveScrambleEnable(this.chkSet1.Checked ? 1 : 0);
+            ModData.SaveScrambleEnable(this.chkScramble.Checked ? 1 : 0);
 
             //省电
-            ModData.SavePowSave(this.chkSet5.Checked ? 1 : 0);
+            ModData.SavePowSave(this.chkPowSave.Checked ? 1 : 0);
 
             //code switch
             ModData.SaveCodeSwitch(this.chkCodeSwitch.Checked ? 1 : 0);
