@@ -190,20 +190,20 @@ namespace Radio
         internal static int LoadFreqRange()
         {
             // Byte 5 of the band block selects the band: 0x01 is index 0 and 0x13 is index 1.
-            byte[] adcTable = new byte[] { 0x01, 0x13 };
+            byte[] bandBytes = new byte[] { 0x01, 0x13 };
             int i = 0;
             // 0x73 is read as index 1 and is rewritten in the image as 0x13.
             if (ModData.dataBuffer[addrFreqRange + 5] == 0x73)
                 ModData.dataBuffer[addrFreqRange + 5] = 0x13;
-            for (; i < adcTable.Length; i++)
+            for (; i < bandBytes.Length; i++)
             {
-                if (ModData.dataBuffer[addrFreqRange + 5] == adcTable[i])
+                if (ModData.dataBuffer[addrFreqRange + 5] == bandBytes[i])
                 {
                     break;
                 }
             }
             // Any other byte falls back to index 0.
-            if (i >= adcTable.Length)
+            if (i >= bandBytes.Length)
                 i = 0;
             // FreqFromData checks channel frequencies against Common.freqRange, so the band must
             // be loaded before channels are read.
@@ -212,7 +212,7 @@ namespace Radio
         }
         internal static void SaveFreqRange(int freqIndex)
         {
-            byte[] adcTable = new byte[] { 0x01, 0x13 };
+            byte[] bandBytes = new byte[] { 0x01, 0x13 };
             // freqIndex must be 0 or 1; anything else throws here, before any byte of the block is
             // written.
             Common.freqRange = Common.freqRanges[freqIndex];
@@ -222,7 +222,7 @@ namespace Radio
             ModData.dataBuffer[addrFreqRange + 2] = 0x32;
             ModData.dataBuffer[addrFreqRange + 3] = 0x30;
             ModData.dataBuffer[addrFreqRange + 4] = 0x37;
-            ModData.dataBuffer[addrFreqRange + 5] = adcTable[freqIndex];
+            ModData.dataBuffer[addrFreqRange + 5] = bandBytes[freqIndex];
             ModData.dataBuffer[addrFreqRange + 6] = 0xF8;
             ModData.dataBuffer[addrFreqRange + 7] = 0xFF;
         }
@@ -466,7 +466,7 @@ namespace Radio
         {
             string ret;
             string pre = "";
-            string go = "";
+            string suffix = "";
             try
             {
                 // A high byte of 0xFF means no tone, whatever the low byte holds.
@@ -481,13 +481,13 @@ namespace Radio
                     // only bit 0 is kept as the top bit of the value, and the caller's array is
                     // changed.
                     pre = "D";
-                    go = "I";
+                    suffix = "I";
                     data[1] &= 0x01;
                 }
                 else if (data[1] >= 0x20)
                 {
                     pre = "D";
-                    go = "N";
+                    suffix = "N";
                     data[1] &= 0x01;
                 }
                 int value = data[1] * 0x100 + data[0];
@@ -501,7 +501,7 @@ namespace Radio
                 {
                     // The code is shown as three octal digits: bytes 13 20 give 19, shown as
                     // "D023N".
-                    ret = pre + Convert.ToString(value, 8).PadLeft(3, '0') + go;
+                    ret = pre + Convert.ToString(value, 8).PadLeft(3, '0') + suffix;
                 }
                 return ret;
             }
