@@ -303,7 +303,7 @@ namespace Radio
                         this.gridData[GridColumn.Wide, bakRow].Value = Model.MemoryChannel.WideItems[1];
                         this.gridData[GridColumn.Scan, bakRow].Value = Model.MemoryChannel.ScanItems[1];
                         this.gridData[GridColumn.Bcl, bakRow].Value = Model.MemoryChannel.BclItems[0];
-                        this.gridData[GridColumn.ScrbGroup, bakRow].Value = Model.MemoryChannel.DialItems[7];
+                        this.gridData[GridColumn.ScrbGroup, bakRow].Value = Model.MemoryChannel.ScrbGroupItems[7];
                         this.gridData[GridColumn.Compand, bakRow].Value = Model.MemoryChannel.CommonItems[0];
                         this.gridData[GridColumn.CdcssMode, bakRow].Value = Model.MemoryChannel.CdcssModeItems[0];
                     }

@@ -290,7 +290,7 @@ namespace Radio
                 }
                 //ScrbGroup
                 int grp = KuFunction.GetBit(ModData.dataBuffer[addr + 15], 0, 3);
-                ch.ScrbGroup = MemoryChannel.DialItems[grp];
+                ch.ScrbGroup = MemoryChannel.ScrbGroupItems[grp];
                 //Scan List
                 int scan = GetScanFlag(index);
                 ch.Scan = MemoryChannel.ScanItems[scan];

@@ -29,8 +29,6 @@ namespace Radio.Model
         public static string[] CommonItems = new string[] { "OFF", "ON" };
         public static string[] CdcssModeItems = new string[] { "Normal", "Quick" };
         public static string[] ScrbGroupItems = new string[] { "1", "2", "3", "4", "5", "6", "7", "8" };
-        // The same list as ScrbGroupItems.
-        public static string[] DialItems = ScrbGroupItems;
 
         public string RxFreq { get; set; }
         public string TxFreq { get; set; }
