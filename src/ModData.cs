@@ -428,7 +428,7 @@ namespace Radio
         {
             int idx = index / 8;
             int bit = index % 8;
-            ModData.dataBuffer[addrChScanList + idx] = KuFunction.SetBit(ref ModData.dataBuffer[addrChScanList + idx], bit, value, 1);
+            KuFunction.SetBit(ref ModData.dataBuffer[addrChScanList + idx], bit, value, 1);
         }
         private static string FreqFromData(byte[] data)
         {

@@ -14,14 +14,12 @@ namespace Ku.util
         }
 
         /// <summary>
-        /// Writes bits into the count bits starting at bit start, keeps every other bit, and
-        /// returns the new byte.
+        /// Writes bits into the count bits starting at bit start and keeps every other bit.
         /// </summary>
-        public static byte SetBit(ref byte value, int start, int bits, int count)
+        public static void SetBit(ref byte value, int start, int bits, int count)
         {
             int mask = ((1 << count) - 1) << start;
             value = (byte)((value & ~mask) | ((bits << start) & mask));
-            return value;
         }
     }
 }
