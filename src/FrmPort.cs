@@ -12,22 +12,19 @@ namespace Radio
     /// </summary>
     public class FrmPort : Form
     {
-        private Control.ControlCollection optList;
         private IContainer components;
         private Button btnClose;
         private ComboBox cboPort;
         private Label lblPort;
 
         public FrmPort()
-            : base()
         {
             this.InitializeComponent();
             // Saving on FormClosing stores the port however the form is closed, not only through
             // the Close button.
             this.FormClosing += new FormClosingEventHandler(this.FrmPort_FormClosing);
             this.cboPort.Items.Clear();
-            string[] arr = SerialPort.GetPortNames();
-            this.cboPort.Items.AddRange(arr);
+            this.cboPort.Items.AddRange(SerialPort.GetPortNames());
             this.RefreshAll();
         }
 
