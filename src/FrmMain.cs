@@ -68,7 +68,6 @@ namespace Radio
         private FrmCommonSet frmCommonSet;
 
         public FrmMain()
-            : base()
         {
             pMain = this;
             this.InitializeComponent();

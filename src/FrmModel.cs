@@ -16,7 +16,6 @@ namespace Radio
         private Button btnLang;
 
         public FrmModel()
-            : base()
         {
             this.InitializeComponent();
             // Only one model entry exists, and LoadData selects it with index 0.

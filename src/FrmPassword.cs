@@ -13,7 +13,6 @@ namespace Radio
         private TextBox txtPassword;
 
         public FrmPassword()
-            : base()
         {
             this.InitializeComponent();
         }
