@@ -34,8 +34,8 @@ namespace Radio
             this.cboInput.Leave += CboInput_Leave;
             this.cboInput.KeyPress += CboInput_KeyPress;
 
-            // Display sets headers for columns 0 through 10, and columns 8 and 10 are widened
-            // below, so this count must stay at least 11.
+            // Display sets headers for columns Rx through CdcssMode, and ScrbGroup and CdcssMode are
+            // widened below, so this count must stay at least 11.
             const int ColCount = 11;
 
             this.gridData.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
@@ -64,8 +64,8 @@ namespace Radio
                 this.gridData.Rows.Add(row);
             }
 
-            this.gridData.Columns[8].Width = 112;
-            this.gridData.Columns[10].Width = 95;
+            this.gridData.Columns[GridColumn.ScrbGroup].Width = 112;
+            this.gridData.Columns[GridColumn.CdcssMode].Width = 95;
         }
 
         internal void ClearCH()
@@ -499,17 +499,17 @@ namespace Radio
 
         internal void Display()
         {
-            this.gridData.Columns[0].HeaderText = Common.dictLang["1100"];
-            this.gridData.Columns[1].HeaderText = Common.dictLang["1101"];
-            this.gridData.Columns[2].HeaderText = Common.dictLang["1102"];
-            this.gridData.Columns[3].HeaderText = Common.dictLang["1103"];
-            this.gridData.Columns[4].HeaderText = Common.dictLang["1106"];
-            this.gridData.Columns[5].HeaderText = Common.dictLang["1105"];
-            this.gridData.Columns[6].HeaderText = Common.dictLang["1107"];
-            this.gridData.Columns[7].HeaderText = Common.dictLang["1104"];
-            this.gridData.Columns[8].HeaderText = Common.dictLang["1110"];
-            this.gridData.Columns[9].HeaderText = Common.dictLang["1109"];
-            this.gridData.Columns[10].HeaderText = Common.dictLang["1116"];
+            this.gridData.Columns[GridColumn.Rx].HeaderText = Common.dictLang["1100"];
+            this.gridData.Columns[GridColumn.Tx].HeaderText = Common.dictLang["1101"];
+            this.gridData.Columns[GridColumn.Dec].HeaderText = Common.dictLang["1102"];
+            this.gridData.Columns[GridColumn.Enc].HeaderText = Common.dictLang["1103"];
+            this.gridData.Columns[GridColumn.Power].HeaderText = Common.dictLang["1106"];
+            this.gridData.Columns[GridColumn.Wide].HeaderText = Common.dictLang["1105"];
+            this.gridData.Columns[GridColumn.Scan].HeaderText = Common.dictLang["1107"];
+            this.gridData.Columns[GridColumn.Bcl].HeaderText = Common.dictLang["1104"];
+            this.gridData.Columns[GridColumn.ScrbGroup].HeaderText = Common.dictLang["1110"];
+            this.gridData.Columns[GridColumn.Compand].HeaderText = Common.dictLang["1109"];
+            this.gridData.Columns[GridColumn.CdcssMode].HeaderText = Common.dictLang["1116"];
         }
 
         internal void LoadData()
